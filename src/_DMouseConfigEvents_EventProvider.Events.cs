@@ -80,7 +80,7 @@ namespace PrimaryInterOp.MouseConfig
         /// The teardown that Dispose calls: unadvises every sink still listed and lets go of the
         /// connection point, so the control calls no handler of this provider afterwards.
         /// </summary>
-        private void Finalize()
+        private void Teardown()
         {
             Monitor.Enter(this);
             try

@@ -72,7 +72,7 @@ namespace PrimaryInterOp.MouseConfig
             {
                 // Count is read before the loop, which is sound only because the loop breaks right
                 // after RemoveAt.
-                int num = this.m_aEventSinkHelpers.Count;
+                int num = (this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count;
                 for (int i = 0; i < num; i++)
                 {
                     _DMouseConfigEvents_SinkHelper helper = (_DMouseConfigEvents_SinkHelper)this.m_aEventSinkHelpers[i];
@@ -128,7 +128,7 @@ namespace PrimaryInterOp.MouseConfig
             Monitor.Enter(this);
             try
             {
-                int num = this.m_aEventSinkHelpers.Count;
+                int num = (this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count;
                 for (int i = 0; i < num; i++)
                 {
                     _DMouseConfigEvents_SinkHelper helper = (_DMouseConfigEvents_SinkHelper)this.m_aEventSinkHelpers[i];
@@ -178,7 +178,7 @@ namespace PrimaryInterOp.MouseConfig
             Monitor.Enter(this);
             try
             {
-                int num = this.m_aEventSinkHelpers.Count;
+                int num = (this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count;
                 for (int i = 0; i < num; i++)
                 {
                     _DMouseConfigEvents_SinkHelper helper = (_DMouseConfigEvents_SinkHelper)this.m_aEventSinkHelpers[i];
@@ -228,7 +228,7 @@ namespace PrimaryInterOp.MouseConfig
             Monitor.Enter(this);
             try
             {
-                int num = this.m_aEventSinkHelpers.Count;
+                int num = (this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count;
                 for (int i = 0; i < num; i++)
                 {
                     _DMouseConfigEvents_SinkHelper helper = (_DMouseConfigEvents_SinkHelper)this.m_aEventSinkHelpers[i];
@@ -278,7 +278,7 @@ namespace PrimaryInterOp.MouseConfig
             Monitor.Enter(this);
             try
             {
-                int num = this.m_aEventSinkHelpers.Count;
+                int num = (this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count;
                 for (int i = 0; i < num; i++)
                 {
                     _DMouseConfigEvents_SinkHelper helper = (_DMouseConfigEvents_SinkHelper)this.m_aEventSinkHelpers[i];
@@ -328,7 +328,7 @@ namespace PrimaryInterOp.MouseConfig
             Monitor.Enter(this);
             try
             {
-                int num = this.m_aEventSinkHelpers.Count;
+                int num = (this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count;
                 for (int i = 0; i < num; i++)
                 {
                     _DMouseConfigEvents_SinkHelper helper = (_DMouseConfigEvents_SinkHelper)this.m_aEventSinkHelpers[i];
@@ -378,7 +378,7 @@ namespace PrimaryInterOp.MouseConfig
             Monitor.Enter(this);
             try
             {
-                int num = this.m_aEventSinkHelpers.Count;
+                int num = (this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count;
                 for (int i = 0; i < num; i++)
                 {
                     _DMouseConfigEvents_SinkHelper helper = (_DMouseConfigEvents_SinkHelper)this.m_aEventSinkHelpers[i];
@@ -428,7 +428,7 @@ namespace PrimaryInterOp.MouseConfig
             Monitor.Enter(this);
             try
             {
-                int num = this.m_aEventSinkHelpers.Count;
+                int num = (this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count;
                 for (int i = 0; i < num; i++)
                 {
                     _DMouseConfigEvents_SinkHelper helper = (_DMouseConfigEvents_SinkHelper)this.m_aEventSinkHelpers[i];
@@ -478,7 +478,7 @@ namespace PrimaryInterOp.MouseConfig
             Monitor.Enter(this);
             try
             {
-                int num = this.m_aEventSinkHelpers.Count;
+                int num = (this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count;
                 for (int i = 0; i < num; i++)
                 {
                     _DMouseConfigEvents_SinkHelper helper = (_DMouseConfigEvents_SinkHelper)this.m_aEventSinkHelpers[i];
@@ -528,7 +528,7 @@ namespace PrimaryInterOp.MouseConfig
             Monitor.Enter(this);
             try
             {
-                int num = this.m_aEventSinkHelpers.Count;
+                int num = (this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count;
                 for (int i = 0; i < num; i++)
                 {
                     _DMouseConfigEvents_SinkHelper helper = (_DMouseConfigEvents_SinkHelper)this.m_aEventSinkHelpers[i];
@@ -578,7 +578,7 @@ namespace PrimaryInterOp.MouseConfig
             Monitor.Enter(this);
             try
             {
-                int num = this.m_aEventSinkHelpers.Count;
+                int num = (this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count;
                 for (int i = 0; i < num; i++)
                 {
                     _DMouseConfigEvents_SinkHelper helper = (_DMouseConfigEvents_SinkHelper)this.m_aEventSinkHelpers[i];
@@ -628,7 +628,7 @@ namespace PrimaryInterOp.MouseConfig
             Monitor.Enter(this);
             try
             {
-                int num = this.m_aEventSinkHelpers.Count;
+                int num = (this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count;
                 for (int i = 0; i < num; i++)
                 {
                     _DMouseConfigEvents_SinkHelper helper = (_DMouseConfigEvents_SinkHelper)this.m_aEventSinkHelpers[i];
@@ -661,12 +661,12 @@ namespace PrimaryInterOp.MouseConfig
         }
 
         /// <summary>
-        /// Runs the finalizer logic straight away, then suppresses the finalizer so that teardown
-        /// does not run a second time on the GC thread.
+        /// Runs the teardown straight away; the provider declares no finalizer, so no teardown
+        /// runs later on the GC thread.
         /// </summary>
         public void Dispose()
         {
-            this.Finalize();
+            this.Teardown();
             GC.SuppressFinalize(this);
         }
     }

@@ -106,13 +106,18 @@ namespace PrimaryInterOp.MouseConfig.Tests
         }
 
         [Fact]
-        public void RemovingAHandlerThatWasNeverAddedLeavesTheOthersAdvised()
+        public void RemovingAHandlerThatWasNeverAddedChangesNothing()
         {
+            this.events.Close -= this.close;
             this.events.Close += this.close;
             this.events.Close -= () => this.Receive("Close");
             Assert.Equal(1, this.control.AdvisedSinks);
             this.control.Raise(sink => sink.Close());
             Assert.Equal(new[] { "Close" }, this.received);
+
+            this.events.Close -= this.close;
+            this.events.Close -= this.close;
+            Assert.Equal(0, this.control.AdvisedSinks);
         }
 
         private void Receive(string name, params object[] arguments)
