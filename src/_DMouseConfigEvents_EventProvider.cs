@@ -3,7 +3,6 @@ namespace PrimaryInterOp.MouseConfig
     using System;
     using System.Collections;
     using System.Runtime.InteropServices;
-    using System.Runtime.CompilerServices;
     using System.Threading;
 
     internal sealed partial class _DMouseConfigEvents_EventProvider : _DMouseConfigEvents_Event, IDisposable
