@@ -17,12 +17,10 @@ namespace PrimaryInterOp.MouseConfig
         /// </summary>
         private void Init()
         {
-            UCOMIConnectionPoint pCP = null;
-            // Interface ID of the event source, built from bytes in Guid field order. It must
-            // match the source interface the control exposes, or FindConnectionPoint fails.
-            Guid EventGuid = new Guid(new Byte[] { 0xa2, 0xab, 0xe0, 0x83, 0x2, 0x87, 0xd3, 0x11, 0x85, 0x24, 0x0, 0x20, 0xaf, 0x3c, 0x12, 0xce });
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref EventGuid, out pCP);
-            this.m_ConnectionPoint = pCP;
+            // Interface ID of the event source. It must match the source interface the control
+            // exposes, or FindConnectionPoint fails.
+            Guid EventGuid = typeof(_DMouseConfigEvents).GUID;
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref EventGuid, out this.m_ConnectionPoint);
             // A fresh list is created every time Init runs, so after a full teardown no old sinks
             // survive into the new list.
             this.m_aEventSinkHelpers = new ArrayList();
