@@ -40,13 +40,10 @@ namespace PrimaryInterOp.MouseConfig
                     this.Init();
                 }
                 _DMouseConfigEvents_SinkHelper sink = new _DMouseConfigEvents_SinkHelper();
-                int dwCookie = 0;
                 // Advise runs before the handler is stored and the sink is listed. If Advise
-                // throws, nothing is added and the lock is still released in finally.
-                this.m_ConnectionPoint.Advise(sink, out dwCookie);
-                // The cookie is kept on the sink so the matching remove can Unadvise exactly this
-                // subscription.
-                sink.m_dwCookie = dwCookie;
+                // throws, nothing is added and the lock is still released in finally. The cookie
+                // is kept on the sink so the matching remove can Unadvise exactly this subscription.
+                this.m_ConnectionPoint.Advise(sink, out sink.m_dwCookie);
                 sink.m_ParaKeyEnableDelegate = handler;
                 // Adding the same handler twice creates two sinks and two advisements, so it is
                 // called twice per event and needs two removes.
@@ -108,9 +105,7 @@ namespace PrimaryInterOp.MouseConfig
                     this.Init();
                 }
                 _DMouseConfigEvents_SinkHelper sink = new _DMouseConfigEvents_SinkHelper();
-                int dwCookie = 0;
-                this.m_ConnectionPoint.Advise(sink, out dwCookie);
-                sink.m_dwCookie = dwCookie;
+                this.m_ConnectionPoint.Advise(sink, out sink.m_dwCookie);
                 sink.m_ParaKeyValueDelegate = handler;
                 this.m_aEventSinkHelpers.Add(sink);
             }
@@ -158,9 +153,7 @@ namespace PrimaryInterOp.MouseConfig
                     this.Init();
                 }
                 _DMouseConfigEvents_SinkHelper sink = new _DMouseConfigEvents_SinkHelper();
-                int dwCookie = 0;
-                this.m_ConnectionPoint.Advise(sink, out dwCookie);
-                sink.m_dwCookie = dwCookie;
+                this.m_ConnectionPoint.Advise(sink, out sink.m_dwCookie);
                 sink.m_ParaKeyTextDelegate = handler;
                 this.m_aEventSinkHelpers.Add(sink);
             }
@@ -208,9 +201,7 @@ namespace PrimaryInterOp.MouseConfig
                     this.Init();
                 }
                 _DMouseConfigEvents_SinkHelper sink = new _DMouseConfigEvents_SinkHelper();
-                int dwCookie = 0;
-                this.m_ConnectionPoint.Advise(sink, out dwCookie);
-                sink.m_dwCookie = dwCookie;
+                this.m_ConnectionPoint.Advise(sink, out sink.m_dwCookie);
                 sink.m_ParaKeysDelegate = handler;
                 this.m_aEventSinkHelpers.Add(sink);
             }
@@ -258,9 +249,7 @@ namespace PrimaryInterOp.MouseConfig
                     this.Init();
                 }
                 _DMouseConfigEvents_SinkHelper sink = new _DMouseConfigEvents_SinkHelper();
-                int dwCookie = 0;
-                this.m_ConnectionPoint.Advise(sink, out dwCookie);
-                sink.m_dwCookie = dwCookie;
+                this.m_ConnectionPoint.Advise(sink, out sink.m_dwCookie);
                 sink.m_SoftKeyBtnDelegate = handler;
                 this.m_aEventSinkHelpers.Add(sink);
             }
@@ -308,9 +297,7 @@ namespace PrimaryInterOp.MouseConfig
                     this.Init();
                 }
                 _DMouseConfigEvents_SinkHelper sink = new _DMouseConfigEvents_SinkHelper();
-                int dwCookie = 0;
-                this.m_ConnectionPoint.Advise(sink, out dwCookie);
-                sink.m_dwCookie = dwCookie;
+                this.m_ConnectionPoint.Advise(sink, out sink.m_dwCookie);
                 sink.m_SoftKeyBarDelegate = handler;
                 this.m_aEventSinkHelpers.Add(sink);
             }
@@ -358,9 +345,7 @@ namespace PrimaryInterOp.MouseConfig
                     this.Init();
                 }
                 _DMouseConfigEvents_SinkHelper sink = new _DMouseConfigEvents_SinkHelper();
-                int dwCookie = 0;
-                this.m_ConnectionPoint.Advise(sink, out dwCookie);
-                sink.m_dwCookie = dwCookie;
+                this.m_ConnectionPoint.Advise(sink, out sink.m_dwCookie);
                 sink.m_NewWidthDelegate = handler;
                 this.m_aEventSinkHelpers.Add(sink);
             }
@@ -408,9 +393,7 @@ namespace PrimaryInterOp.MouseConfig
                     this.Init();
                 }
                 _DMouseConfigEvents_SinkHelper sink = new _DMouseConfigEvents_SinkHelper();
-                int dwCookie = 0;
-                this.m_ConnectionPoint.Advise(sink, out dwCookie);
-                sink.m_dwCookie = dwCookie;
+                this.m_ConnectionPoint.Advise(sink, out sink.m_dwCookie);
                 sink.m_CloseDelegate = handler;
                 this.m_aEventSinkHelpers.Add(sink);
             }
@@ -458,9 +441,7 @@ namespace PrimaryInterOp.MouseConfig
                     this.Init();
                 }
                 _DMouseConfigEvents_SinkHelper sink = new _DMouseConfigEvents_SinkHelper();
-                int dwCookie = 0;
-                this.m_ConnectionPoint.Advise(sink, out dwCookie);
-                sink.m_dwCookie = dwCookie;
+                this.m_ConnectionPoint.Advise(sink, out sink.m_dwCookie);
                 sink.m_CheckModulProcDelegate = handler;
                 this.m_aEventSinkHelpers.Add(sink);
             }
@@ -508,9 +489,7 @@ namespace PrimaryInterOp.MouseConfig
                     this.Init();
                 }
                 _DMouseConfigEvents_SinkHelper sink = new _DMouseConfigEvents_SinkHelper();
-                int dwCookie = 0;
-                this.m_ConnectionPoint.Advise(sink, out dwCookie);
-                sink.m_dwCookie = dwCookie;
+                this.m_ConnectionPoint.Advise(sink, out sink.m_dwCookie);
                 sink.m_EnableModulProcDelegate = handler;
                 this.m_aEventSinkHelpers.Add(sink);
             }
@@ -558,9 +537,7 @@ namespace PrimaryInterOp.MouseConfig
                     this.Init();
                 }
                 _DMouseConfigEvents_SinkHelper sink = new _DMouseConfigEvents_SinkHelper();
-                int dwCookie = 0;
-                this.m_ConnectionPoint.Advise(sink, out dwCookie);
-                sink.m_dwCookie = dwCookie;
+                this.m_ConnectionPoint.Advise(sink, out sink.m_dwCookie);
                 sink.m_InitOKDelegate = handler;
                 this.m_aEventSinkHelpers.Add(sink);
             }
@@ -608,9 +585,7 @@ namespace PrimaryInterOp.MouseConfig
                     this.Init();
                 }
                 _DMouseConfigEvents_SinkHelper sink = new _DMouseConfigEvents_SinkHelper();
-                int dwCookie = 0;
-                this.m_ConnectionPoint.Advise(sink, out dwCookie);
-                sink.m_dwCookie = dwCookie;
+                this.m_ConnectionPoint.Advise(sink, out sink.m_dwCookie);
                 sink.m_HelpDelegate = handler;
                 this.m_aEventSinkHelpers.Add(sink);
             }
